@@ -303,8 +303,9 @@ public class menu_button_char : MonoBehaviour {
 	/// any sound button it changed. Numbers below 47 that are not listed are left unchanged.
 	/// </summary>
 	public virtual void  back_to_ori_no (){
-		// 47..56 came from 6..15 by +41, for example 52 - 41 = 11.
-		if(temp_no >= 47 && temp_no <= 56){
+		// 47..56 came from 6..15 by +41, for example 52 - 41 = 11, but a 53 or 54 tagged "b"
+		// came from 17 or 18 and is left to the branches below.
+		if(temp_no >= 47 && temp_no <= 56 && temp_string != "b"){
 			if(temp_no == 47)((SpriteRenderer)(object)GameObject.Find("choice_b").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_6"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
 			if(temp_no == 52)((SpriteRenderer)(object)GameObject.Find("choice_c").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_11"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
 			// This step runs after the sound checks, which test the cycled number.
