@@ -435,8 +435,8 @@ public static class game_class
 					}
 				UnityEngine.Debug.Log(game_class.TotalButtonAvail);
 				// Duplicate check: if this slot matches any other slot it is redrawn and the scan
-				// restarts. Resetting "other" to 1 makes the for increment continue from 2, so
-				// slot 1 is not re-compared after a redraw.
+				// restarts. Resetting "other" to 0 makes the for increment continue from 1, so
+				// slot 1 is compared again after a redraw.
 				if (slot >= 1)
 				{
 					int other = 1;
@@ -453,7 +453,7 @@ public static class game_class
 											searching = false;
 									}
 									searching = true;
-									other = 1;
+									other = 0;
 								}
 							}
 							else
@@ -468,7 +468,7 @@ public static class game_class
 												searching = false;
 										}
 										searching = true;
-										other = 1;
+										other = 0;
 									}
 								}
 								else
@@ -481,7 +481,7 @@ public static class game_class
 												searching = false;
 										}
 										searching = true;
-										other = 1;
+										other = 0;
 									}
 				}
 			}
