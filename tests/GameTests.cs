@@ -10,6 +10,9 @@ using Xunit;
 /// <summary>Plays the game through the start's own levels and frames, as `dotnet run --project example` does.</summary>
 public class GameTests
 {
+	/// <summary>Each difficulty's button, starting time and filled slots.</summary>
+	static readonly (string, string, int[])[] Difficulties = { ("easy", "99", new[] { 2, 7 }), ("mod", "80", new[] { 2, 4, 5, 7 }), ("hard", "50", Enumerable.Range(1, 8).ToArray()) };
+
 	/// <summary>The menu, with nothing chosen, hiragana and no extra set.</summary>
 	static void Menu()
 	{
@@ -209,7 +212,7 @@ public class GameTests
 	[Fact]
 	public void DifficultiesSetTheClockAndTheNumberOfButtons()
 	{
-		foreach ((string button, string time, int[] slots) in new[] { ("easy", "99", new[] { 2, 7 }), ("mod", "80", new[] { 2, 4, 5, 7 }), ("hard", "50", Enumerable.Range(1, 8).ToArray()) })
+		foreach ((string button, string time, int[] slots) in Difficulties)
 		{
 			Menu();
 			Run("click menu_button_" + button, "wait 2");
@@ -237,7 +240,7 @@ public class GameTests
 	public void EachRoundFillsItsSlotsWithDifferentChosenKanaOneTheAnswer()
 	{
 		int[] chosen = Enumerable.Range(6, 5).Concat(Enumerable.Range(47, 5)).ToArray();
-		foreach ((string button, int[] slots) in new[] { ("easy", new[] { 2, 7 }), ("mod", new[] { 2, 4, 5, 7 }), ("hard", Enumerable.Range(1, 8).ToArray()) })
+		foreach ((string button, string time, int[] slots) in Difficulties)
 		{
 			Menu();
 			Run("click choice_b", "click menu_button_add1", "click menu_button_" + button);
