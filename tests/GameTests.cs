@@ -114,11 +114,11 @@ public class GameTests
 		Assert.Equal("menu_button_language: button_katakana 167x500 white", Shown("menu_button_language"));
 		Assert.Equal("char (1): katakana_01 192x300 white", Shown("char (1)"));
 		Assert.Equal("katakana_039", Texture("char (41)"));
-		Run("click menu_button_mod", "wait 1");
+		Run("click choice_a", "click menu_button_mod", "wait 1");
 		foreach (int k in new[] { 2, 4, 5, 7 })
 			Assert.Equal("hirahana (" + k + "): katakana_0" + game_class.ButtonContent[k] + " 192x300 white", Shown("hirahana (" + k + ")"));
 		Run("escape", "click menu_button_language");
-		Assert.Equal("char (1): hirahana_1 300x300 white", Shown("char (1)"));
+		Assert.Equal("char (1): hirahana_1 300x300 green", Shown("char (1)"));
 	}
 
 	[Fact]
