@@ -606,7 +606,7 @@ public class game_hirahana : MonoBehaviour
 						else
 							temp_string2 = "b";
 					else
-						temp_string2 = "a";
+						temp_string2 = game_class.MenuY[4] ? temp_string2 : "a";
 				else
 					if (game_class.MenuY[4])
 						temp_string2 = "b";
@@ -633,7 +633,7 @@ public class game_hirahana : MonoBehaviour
 							else
 								temp_string2 = "b";
 						else
-							temp_string2 = "a";
+							temp_string2 = game_class.MenuY[4] ? temp_string2 : "a";
 					else
 						if (game_class.MenuY[4])
 							temp_string2 = "b";

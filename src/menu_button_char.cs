@@ -192,6 +192,12 @@ public class menu_button_char : MonoBehaviour {
 			if(c <= 7){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (1+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 1 + c*5;
+					if(temp_no == 1){
+						((SpriteRenderer)(object)GameObject.Find("choice_b").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_6"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
+						((SpriteRenderer)(object)GameObject.Find("choice_c").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_11"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
+						((SpriteRenderer)(object)GameObject.Find("choice_d").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_16"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
+						((SpriteRenderer)(object)GameObject.Find("choice_f").GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("sound_26"), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
+					}
 			}
 			if(c == 8){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_039"), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
@@ -410,9 +416,9 @@ public class menu_button_char : MonoBehaviour {
 				   else ((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + temp_no+temp_string), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 			}
 		}
-		else{
-			// With both flags off, the cell is forced back to its base form and redrawn on every
-			// step. The timer restarts from 0 when cycling resumes.
+		else if(temp_timer != 0){
+			// When both flags go off mid-cycle, the cell is taken back to its base form and
+			// redrawn once. The timer restarts from 0 when cycling resumes.
 			back_to_ori_no ();
 			temp_timer = 0;
 			if(game_class.LanguageType == 1) if(temp_no >= 47)((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("hirahana_" + temp_no+temp_string), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));else ((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("hirahana_" + temp_no+temp_string), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));

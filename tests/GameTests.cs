@@ -184,6 +184,11 @@ public class GameTests
 		Assert.Equal("button_add2_off", Texture("menu_button_add2"));
 		Assert.Equal("char (26): hirahana_26 300x300 white", Shown("char (26)"));
 		Assert.Equal("sound_26", Texture("choice_f"));
+		// Once back, the cell keeps its sprite instead of making a new one each step.
+		SpriteRenderer cell = (SpriteRenderer)GameObject.Find("char (26)").GetComponent(typeof(SpriteRenderer));
+		Sprite shown = cell.sprite;
+		Run("wait 2");
+		Assert.Same(shown, cell.sprite);
 	}
 
 	[Fact]
