@@ -1,7 +1,6 @@
 using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Mirrors the row and column flags in game_class onto this button's sprite; the GameObject name

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Toggles between hiragana (LanguageType 1) and katakana (any other value) and shows the matching

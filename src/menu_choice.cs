@@ -1,7 +1,6 @@
 using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Click handler for the row and column choice buttons; it changes only the game_class flags, and

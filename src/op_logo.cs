@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Logo object named "obrefen" opens the website; any other object with this script loads scene 1.

@@ -1,7 +1,6 @@
 using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Difficulty, select-all, reset and extra-set buttons, with the role chosen by GameObject name.
