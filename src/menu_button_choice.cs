@@ -48,7 +48,7 @@ public class menu_button_choice : MonoBehaviour
                         temp_bool = game_class.MenuX[c];
                         ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite =
                             Sprite.Create((Texture2D) Resources.Load("button_green"),
-                                new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                                new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
                     }
 
                     continue;
@@ -59,7 +59,7 @@ public class menu_button_choice : MonoBehaviour
                     temp_bool = game_class.MenuX[c];
                     ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite =
                         Sprite.Create((Texture2D) Resources.Load("button_blank"),
-                            new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                            new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
                 }
 
                 continue;
@@ -81,7 +81,7 @@ public class menu_button_choice : MonoBehaviour
                 {
                     ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite =
                         Sprite.Create((Texture2D) Resources.Load("button_green"),
-                            new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                            new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
                     temp_bool = game_class.MenuY[line_no];
                 }
 
@@ -92,7 +92,7 @@ public class menu_button_choice : MonoBehaviour
             {
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite =
                     Sprite.Create((Texture2D) Resources.Load("button_blank"),
-                        new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                        new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
                 temp_bool = game_class.MenuY[line_no];
             }
 

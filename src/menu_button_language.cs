@@ -14,11 +14,11 @@ public class menu_button_language : MonoBehaviour
         if (game_class.LanguageType == 1)
             ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                 (Texture2D) Resources.Load("button_hiragana"),
-                new Rect((float) 0, (float) 0, (float) 167, (float) 500), new Vector2(0.5f, 0.5f));
+                new Rect(0, 0, 167, 500), new Vector2(0.5f, 0.5f));
         else
             ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                 (Texture2D) Resources.Load("button_katakana"),
-                new Rect((float) 0, (float) 0, (float) 167, (float) 500), new Vector2(0.5f, 0.5f));
+                new Rect(0, 0, 167, 500), new Vector2(0.5f, 0.5f));
     }
 
     public virtual void OnMouseDown()
@@ -28,14 +28,14 @@ public class menu_button_language : MonoBehaviour
         {
             game_class.LanguageType = 2;
             ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
-                (Texture2D) Resources.Load("button_katakana"), new Rect((float) 0, (float) 0, (float) 167, (float) 500),
+                (Texture2D) Resources.Load("button_katakana"), new Rect(0, 0, 167, 500),
                 new Vector2(0.5f, 0.5f));
             return;
         }
 
         game_class.LanguageType = 1;
         ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
-            (Texture2D) Resources.Load("button_hiragana"), new Rect((float) 0, (float) 0, (float) 167, (float) 500),
+            (Texture2D) Resources.Load("button_hiragana"), new Rect(0, 0, 167, 500),
             new Vector2(0.5f, 0.5f));
     }
 

@@ -17,11 +17,11 @@ public class scene_button_diff : MonoBehaviour
             if (game_class.Add1)
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add1_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             else
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add1_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
         }
 
         if (gameObject.name == "menu_button_add2")
@@ -29,11 +29,11 @@ public class scene_button_diff : MonoBehaviour
             if (game_class.Add2)
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add2_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             else
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add2_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
         }
     }
 
@@ -83,10 +83,10 @@ public class scene_button_diff : MonoBehaviour
             game_class.Add2 = true;
             ((SpriteRenderer) GameObject.Find("menu_button_add1").GetComponent(typeof(SpriteRenderer))).sprite =
                 Sprite.Create((Texture2D) Resources.Load("button_add1_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             ((SpriteRenderer) GameObject.Find("menu_button_add2").GetComponent(typeof(SpriteRenderer))).sprite =
                 Sprite.Create((Texture2D) Resources.Load("button_add2_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             // Availability is recomputed once after all flags are set.
             game_class.CheckAvail();
         }
@@ -105,10 +105,10 @@ public class scene_button_diff : MonoBehaviour
             game_class.Add2 = false;
             ((SpriteRenderer) GameObject.Find("menu_button_add1").GetComponent(typeof(SpriteRenderer))).sprite =
                 Sprite.Create((Texture2D) Resources.Load("button_add1_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             ((SpriteRenderer) GameObject.Find("menu_button_add2").GetComponent(typeof(SpriteRenderer))).sprite =
                 Sprite.Create((Texture2D) Resources.Load("button_add2_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             game_class.CheckAvail();
         }
 
@@ -120,14 +120,14 @@ public class scene_button_diff : MonoBehaviour
                 game_class.Add1 = false;
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add1_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             }
             else
             {
                 game_class.Add1 = true;
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add1_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             }
 
             game_class.CheckAvail();
@@ -140,14 +140,14 @@ public class scene_button_diff : MonoBehaviour
                 game_class.Add2 = false;
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add2_off"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             }
             else
             {
                 game_class.Add2 = true;
                 ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create(
                     (Texture2D) Resources.Load("button_add2_on"),
-                    new Rect((float) 0, (float) 0, (float) 300, (float) 300), new Vector2(0.5f, 0.5f));
+                    new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
             }
 
             game_class.CheckAvail();
