@@ -13,7 +13,7 @@ public class display_text : MonoBehaviour
 	{
 		if (this.gameObject.name == "display_time_0")
 		{
-			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", game_class.RemainTime - Mathf.Floor(game_class.RemainTime / 10) * 10)), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", game_class.RemainTime - Mathf.Floor(game_class.RemainTime / 10) * 10)), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 			// FixedUpdate runs at the default 0.02 s step, so 50 ticks make one second of
 			// countdown. Only the display_time_0 object decrements, so the timer is shared rather
 			// than counted twice.
@@ -27,16 +27,16 @@ public class display_text : MonoBehaviour
 			}
 		}
 		if (this.gameObject.name == "display_time_1")
-			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor(game_class.RemainTime / 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor(game_class.RemainTime / 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 			if (this.gameObject.name == "display_ans_0")
-				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", (game_class.TotalQuestion - Mathf.Floor(game_class.TotalQuestion / 10) * 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", (game_class.TotalQuestion - Mathf.Floor(game_class.TotalQuestion / 10) * 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 			if (this.gameObject.name == "display_ans_1")
-				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor((game_class.TotalQuestion / 10)))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor((game_class.TotalQuestion / 10)))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 				if (this.gameObject.name == "display_wrong_0")
-					((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", (game_class.TotalWrong - Mathf.Floor(game_class.TotalWrong / 10) * 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+					((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", (game_class.TotalWrong - Mathf.Floor(game_class.TotalWrong / 10) * 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 				if (this.gameObject.name == "display_wrong_1")
 				{
-					((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor(game_class.TotalWrong / 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
+					((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("char_", Mathf.Floor(game_class.TotalWrong / 10))), new Rect(0, 0, 70, 97), new Vector2(0.5f, 0.5f));
 				}
 	}
 
@@ -529,10 +529,10 @@ public class game_display_q : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("sound_", game_class.Answer)), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
+		((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition("sound_", game_class.Answer)), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
 		game_class.BackButton();
 		if (game_class.RemainTime == 0)
-			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load("hirahana_back"), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
+			((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load("hirahana_back"), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
 	}
 
 	public virtual void OnMouseDown()
@@ -563,7 +563,7 @@ public class game_hirahana : MonoBehaviour
 			temp_string = "katakana_0";
 			temp_int = 192;
 		}
-		((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition(temp_string, UnityEngine.Random.Range(1, 46))), new Rect(0, 0, temp_int, 300), new Vector2(0.5f, 0.5f));
+		((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition(temp_string, UnityEngine.Random.Range(1, 46))), new Rect(0, 0, temp_int, 300), new Vector2(0.5f, 0.5f));
 		int i = 1;
 		for (; i <= 8; i++)
 			if (this.gameObject.name == RuntimeServices.op_Addition(RuntimeServices.op_Addition("hirahana (", i), ")"))
@@ -646,11 +646,11 @@ public class game_hirahana : MonoBehaviour
 			}
 			else
 				temp_string2 = string.Empty;
-				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(temp_string, game_class.ButtonContent[button_no]), temp_string2)), new Rect(0, 0, temp_int, 300), new Vector2(0.5f, 0.5f));
+				((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(temp_string, game_class.ButtonContent[button_no]), temp_string2)), new Rect(0, 0, temp_int, 300), new Vector2(0.5f, 0.5f));
 				// Buttons that hold a kana get the "button_blank" background. Empty (0) buttons
 				// are left unchanged.
 				if (game_class.ButtonContent[button_no] != 0)
-					((SpriteRenderer)GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("button (", button_no), ")")).GetComponent(typeof(SpriteRenderer))).sprite = (Sprite)Sprite.Create((Texture2D)Resources.Load("button_blank"), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
+					((SpriteRenderer)GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("button (", button_no), ")")).GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)Resources.Load("button_blank"), new Rect(0, 0, 300, 300), new Vector2(0.5f, 0.5f));
 	}
 
 	public virtual void OnMouseDown()
