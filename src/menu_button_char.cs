@@ -54,11 +54,11 @@ public class menu_button_char : MonoBehaviour {
 		// rows with c running 0..10. A cell matches a row if its y lies within ±0.3 of that row.
 		for(d=34;d>=-36;d-=7){
 		// Both tests are written negated, so a y exactly on d/10 ± 0.3 still matches.
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y < d/10-0.3f)){
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y > d/10+0.3f)){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y < d/10-0.3f)){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y > d/10+0.3f)){
 		// Columns are matched by exact float equality at x = -1.3, -0.6, 0.1, 0.8, 1.5, which
 		// gives column offsets 1..5. A cell placed anywhere else gets no sprite.
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -1.3f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -1.3f ){
 			// The first column has a character in rows 0..7, for example row 3 gives 1 + 3*5 = 16.
 			// The other columns stop the formula at row 6.
 			if(c <= 7){
@@ -88,7 +88,7 @@ public class menu_button_char : MonoBehaviour {
 				temp_no = 46;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -0.6f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -0.6f ){
 			// In this column rows 7, 9 and 10 are blank and keep temp_no = 0. FixedUpdate's tint
 			// pass skips these cells.
 			if(c <= 6){
@@ -112,7 +112,7 @@ public class menu_button_char : MonoBehaviour {
 				temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.1f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.1f ){
 			if(c <= 6){
 				((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("hirahana_" + (3+c*5)), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
 				temp_no = 3 + c*5;
@@ -134,7 +134,7 @@ public class menu_button_char : MonoBehaviour {
 				temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.8f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.8f ){
 			if(c <= 6){
 				((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("hirahana_" + (4+c*5)), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
 				temp_no = 4 + c*5;
@@ -156,7 +156,7 @@ public class menu_button_char : MonoBehaviour {
 				temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 1.5f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 1.5f ){
 			if(c <= 6){
 				((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("hirahana_" + (5+c*5)), new Rect(0,0,300,300), new Vector2(0.5f,0.5f));
 				temp_no = 5 + c*5;
@@ -186,9 +186,9 @@ public class menu_button_char : MonoBehaviour {
 		else{
 		// Same grid walk for katakana. These sprites take a 192x300 rect instead of 300x300.
 		for(d=34;d>=-36;d-=7){
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y < d/10-0.3f)){
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y > d/10+0.3f)){
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -1.3f ){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y < d/10-0.3f)){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y > d/10+0.3f)){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -1.3f ){
 			if(c <= 7){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (1+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 1 + c*5;
@@ -212,7 +212,7 @@ public class menu_button_char : MonoBehaviour {
 					temp_no = 46;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -0.6f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -0.6f ){
 			if(c <= 6){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (2+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 2 + c*5;
@@ -235,7 +235,7 @@ public class menu_button_char : MonoBehaviour {
 					temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.1f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.1f ){
 			if(c <= 6){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (3+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 3 + c*5;
@@ -257,7 +257,7 @@ public class menu_button_char : MonoBehaviour {
 					temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.8f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.8f ){
 			if(c <= 6){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (4+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 4 + c*5;
@@ -279,7 +279,7 @@ public class menu_button_char : MonoBehaviour {
 					temp_no = 0;
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 1.5f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 1.5f ){
 			if(c <= 6){
 					((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = Sprite.Create((Texture2D)(object)Resources.Load("katakana_0" + (5+c*5)), new Rect(0,0,192,300), new Vector2(0.5f,0.5f));
 					temp_no = 5 + c*5;
@@ -427,15 +427,15 @@ public class menu_button_char : MonoBehaviour {
 		// Same row walk as UpdateChar. The ButtonAvail index uses the base number of the cell's
 		// position, so a cycled cell is tinted by its base character.
 		for(float d=34;d>=-36;d-=7){
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y < d/10-0.3f)){
-		if(!(((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.y > d/10+0.3f)){
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -1.3f ){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y < d/10-0.3f)){
+		if(!(gameObject.rigidbody2D.transform.localPosition.y > d/10+0.3f)){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -1.3f ){
 			if(c <= 7)if(game_class.ButtonAvail[1 + c*5])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 8)if(game_class.ButtonAvail[39])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 9)if(game_class.ButtonAvail[44])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 10)if(game_class.ButtonAvail[46])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == -0.6f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == -0.6f ){
 			if(c <= 6)if(game_class.ButtonAvail[2 + c*5])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			// Blank cells are left without a tint.
 			if(c == 7){
@@ -446,7 +446,7 @@ public class menu_button_char : MonoBehaviour {
 			if(c == 10){
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.1f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.1f ){
 			if(c <= 6)if(game_class.ButtonAvail[3 + c*5])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 7)if(game_class.ButtonAvail[37])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 8)if(game_class.ButtonAvail[41])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
@@ -455,7 +455,7 @@ public class menu_button_char : MonoBehaviour {
 			if(c == 10){
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 0.8f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 0.8f ){
 			if(c <= 6)if(game_class.ButtonAvail[4 + c*5])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 7){
 			}
@@ -465,7 +465,7 @@ public class menu_button_char : MonoBehaviour {
 			if(c == 10){
 			}
 		}
-		if( ((Component)((Component)gameObject.rigidbody2D)).transform.localPosition.x == 1.5f ){
+		if( gameObject.rigidbody2D.transform.localPosition.x == 1.5f ){
 			if(c <= 6)if(game_class.ButtonAvail[5 + c*5])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 7)if(game_class.ButtonAvail[38])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
 			if(c == 8)if(game_class.ButtonAvail[43])((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.green;else((SpriteRenderer)(object)gameObject.GetComponent(typeof(SpriteRenderer))).color = Color.white;
